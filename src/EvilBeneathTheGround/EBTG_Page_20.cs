@@ -1,0 +1,33 @@
+using UnityEngine;
+
+namespace EvilBeneathTheGround
+{
+public class EBTG_Page_20 : EBTG_Page {
+
+	public override int GetNewRoomByOption(int optionsId){
+		// Option 2 branches on whether the keys were taken: 24 with keys, 22 without; other
+		// options use their configured room.
+		if (optionsId == 2) { //Go around and look at dead bodies
+			if(ebtgGm.bDoWeHaveKeys)
+				return 24;
+			else
+				return 22;
+		}
+		return base.GetNewRoomByOption(optionsId);
+	}
+	
+	public override void ExecuteOption(int optionID){
+		base.ExecuteOption(optionID);
+	}
+	public override int GetNextRoom(){
+		return base.GetNextRoom();
+	}
+	public override void StartPage(){
+		base.StartPage();
+	}
+	
+	public override void LeavePage(){
+		base.LeavePage();
+	}
+}
+}

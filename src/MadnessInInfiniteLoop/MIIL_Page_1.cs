@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace MadnessInInfiniteLoop
+{
+/// <summary>
+/// Plain page; every override only forwards to the base behaviour.
+/// </summary>
+public class MIIL_Page_1 : MIIL_Page {
+
+	public override int GetNewRoomByOption(int optionsId){
+		return base.GetNewRoomByOption(optionsId);
+	}
+	
+	public override void ExecuteOption(int optionID){
+		base.ExecuteOption(optionID);
+	}
+	public override int GetNextRoom(){
+		return base.GetNextRoom();
+	}
+	public override void StartPage(){
+		base.StartPage();
+	}
+}
+}
