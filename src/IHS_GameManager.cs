@@ -153,9 +153,8 @@ public class IHS_GameManager : MonoBehaviour{
 
 					int optionCount = GetCurrentPage().options.Length;
 					for(int option = 0; option < optionCount; option++){
-						// 49 is KeyCode.Alpha1, so keys 1 to 4 map to options 1 to 4.
-						int showId = 49 + option;
-						KeyCode kc = (KeyCode)showId;
+						// Keys 1 to 4 map to options 1 to 4.
+						KeyCode kc = KeyCode.Alpha1 + option;
 						if(Input.GetKeyDown(kc)){
 							PressOption(1+option);
 						}

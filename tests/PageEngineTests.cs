@@ -45,7 +45,7 @@ public class PageEngineTests : Play {
 
 		Scenes.Load("AfterFuneral", 36);
 		for(int press = 0; press < 2; press++){
-			Engine.Press(KeyCode.Alpha0 + 1);
+			Engine.Press(KeyCode.Alpha1);
 			Engine.Frame();
 			Assert.Equal(37, Page);
 		}

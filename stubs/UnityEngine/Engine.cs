@@ -101,7 +101,7 @@ namespace UnityEngine {
 	}
 
 	/// <summary>Unity's numbers: the digit keys run from Alpha0 = 48.</summary>
-	public enum KeyCode { Return = 13, Escape = 27, Alpha0 = 48, LeftWindows = 311, RightWindows = 312, Mouse0 = 323 }
+	public enum KeyCode { Return = 13, Escape = 27, Alpha0 = 48, Alpha1 = 49, LeftWindows = 311, RightWindows = 312, Mouse0 = 323 }
 
 	public static class Time {
 		public static float realtimeSinceStartup { get { return (float)Engine.time; } }
