@@ -35,11 +35,11 @@ public class IHS_Page : MonoBehaviour {
 			return;
 		
 		// Set string
-		string eora = Veltatec.A_Language.IsEnglish()?"English/" : "Turkish/";
+		string sLanguageFolder = Veltatec.A_Language.IsEnglish()?"English/" : "Turkish/";
 
 		// Resource path is "<game>/English/<id>" or "<game>/Turkish/<id>"; a missing asset leaves
 		// str null.
-		string sLocator = gm.sGameName + "/" + eora + idAndNameSplit[0];
+		string sLocator = gm.sGameName + "/" + sLanguageFolder + idAndNameSplit[0];
 		textAsset = Resources.Load(sLocator) as TextAsset;
 		
 		if(textAsset!=null)
