@@ -16,8 +16,7 @@ public class IHS_Option : MonoBehaviour {
 	/// </summary>
 	public string GetEnglishTextByObjectName(){
 		// You need to write your option object names as "<id> <eng>", such as: "2 OpenTheDoor"
-		string text = name;
-		string [] splits = text.Split(' ');
+		string [] splits = name.Split(' ');
 		string newText = string.Empty;
 		for(int part=1; part<splits.Length; part ++ ){
 			newText += splits[part];
